@@ -308,5 +308,30 @@ namespace DVDPROX2Lib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(((int)(85)))]
         public virtual extern void SetISOFileCreationMode([System.Runtime.InteropServices.In()] bool bUseFAT32Chunking);
+        public virtual extern event _IDVDWriterPro2Events_FileVerifyCompleteEventHandler FileVerifyComplete;
+        public virtual extern event _IDVDWriterPro2Events_FileVerifyStatusEventHandler FileVerifyStatus;
+        public virtual extern event _IDVDWriterPro2Events_FileVerifyStartEventHandler FileVerifyStart;
+        public virtual extern event _IDVDWriterPro2Events_CachingStatusEventHandler CachingStatus;
+        public virtual extern event _IDVDWriterPro2Events_ReadingTrackFileErrorEventHandler ReadingTrackFileError;
+        public virtual extern event _IDVDWriterPro2Events_ReadingTrackFileEventHandler ReadingTrackFile;
+        public virtual extern event _IDVDWriterPro2Events_EnumAudioTrackEventHandler EnumAudioTrack;
+        public virtual extern event _IDVDWriterPro2Events_WriteErrorEventHandler WriteError;
+        public virtual extern event _IDVDWriterPro2Events_ClosingTrackEventHandler ClosingTrack;
+        public virtual extern event _IDVDWriterPro2Events_TrackWriteStatusEventHandler TrackWriteStatus;
+        public virtual extern event _IDVDWriterPro2Events_CreatingDirectoriesEventHandler CreatingDirectories;
+        public virtual extern event _IDVDWriterPro2Events_PreparingToWriteEventHandler PreparingToWrite;
+        public virtual extern event _IDVDWriterPro2Events_WriteCompleteEventHandler WriteComplete;
+        public virtual extern event _IDVDWriterPro2Events_WriteCancelledEventHandler WriteCancelled;
+        public virtual extern event _IDVDWriterPro2Events_EraseDiscCompleteEventHandler EraseDiscComplete;
+        public virtual extern event _IDVDWriterPro2Events_EraseDiscStartEventHandler EraseDiscStart;
+        public virtual extern event _IDVDWriterPro2Events_ClosingSessionEventHandler ClosingSession;
+        public virtual extern event _IDVDWriterPro2Events_ClosingDiscEventHandler ClosingDisc;
+        public virtual extern event _IDVDWriterPro2Events_ReplaceImportedISOFileEventHandler ReplaceImportedISOFile;
+        public virtual extern event _IDVDWriterPro2Events_ISOImageResetEventHandler ISOImageReset;
+        public virtual extern event _IDVDWriterPro2Events_EnumISOItemsEventHandler EnumISOItems;
+        public virtual extern event _IDVDWriterPro2Events_ISODestPathChangedEventHandler ISODestPathChanged;
+        public virtual extern event _IDVDWriterPro2Events_ISOItemRenamedEventHandler ISOItemRenamed;
+        public virtual extern event _IDVDWriterPro2Events_ISOItemRemovedEventHandler ISOItemRemoved;
+        public virtual extern event _IDVDWriterPro2Events_ISOItemAddedEventHandler ISOItemAdded;
     }
 }

@@ -213,11 +213,20 @@ namespace DVDPROX2
                 case 0:
                     return DiscUtils.Iso9660.CDReader.Detect(new MemoryStream(image, false));
                 case 1:
-                    using (var reader = new DiscUtils.Iso9660.CDReader(new MemoryStream(image, false), true))
-                        return reader.ActiveVariant == DiscUtils.Iso9660.Iso9660Variant.Joliet;
+                    return HasJolietDescriptor(image);
                 default:
                     return false;
             }
+        }
+
+        /// <summary>Whether a supplementary volume descriptor with a Joliet escape sequence follows the primary one (DiscUtils' ActiveVariant doesn't tell).</summary>
+        private static bool HasJolietDescriptor(byte[] image)
+        {
+            const int FirstDescriptor = 16, SupplementaryType = 2, TerminatorType = 255, EscapeSequences = 88;
+            for (int at = FirstDescriptor * DataBlockBytes; at + DataBlockBytes <= image.Length && image[at] != TerminatorType; at += DataBlockBytes)
+                if (image[at] == SupplementaryType && image[at + EscapeSequences] == '%' && image[at + EscapeSequences + 1] == '/' && "@CE".IndexOf((char)image[at + EscapeSequences + 2]) >= 0)
+                    return true;
+            return false;
         }
 
         public string GetATIPInfoString()

@@ -153,7 +153,7 @@ namespace DVDPROX2
             int done = 0, failed = 0;
             bool stop = false;
             Fire(sink => sink.FileVerifyStart((int)(files.Sum(f => f.Size) / VerifyBytesPerMillisecond)));
-            using (var reader = new CDReader(new MemoryStream(image, false), true))
+            using (var reader = new CDReader(new MemoryStream(image, false), true, true))
                 foreach (Item file in files)
                 {
                     bool same;
@@ -213,7 +213,7 @@ namespace DVDPROX2
             byte[] image = disc?.LastDataSession?.Image;
             if (image == null)
                 return false;
-            using (var reader = new CDReader(new MemoryStream(image, false), bImportJoliet))
+            using (var reader = new CDReader(new MemoryStream(image, false), bImportJoliet, true))
                 Import(reader, "", root);
             return true;
         }
@@ -226,7 +226,7 @@ namespace DVDPROX2
             {
                 Item item = folder.Child(LastName(sub));
                 if (item == null || !item.IsFolder)
-                    item = Place(folder, new Item { Name = LastName(sub), IsFolder = true, SourceImagePath = "\\" + sub, Time = reader.GetLastWriteTime(sub) });
+                    item = Place(folder, new Item { Name = LastName(sub), IsFolder = true, SourceImagePath = "\\" + sub.TrimStart('\\'), Time = reader.GetLastWriteTime(sub) });
                 if (item != null)
                     Import(reader, sub, item);
             }
@@ -235,7 +235,7 @@ namespace DVDPROX2
                 byte[] data;
                 using (Stream stream = reader.OpenFile(file, FileMode.Open))
                     data = ReadAll(stream);
-                Place(folder, new Item { Name = LastName(file), SourceImagePath = "\\" + file, ImportedData = data, Time = reader.GetLastWriteTime(file), Size = data.Length });
+                Place(folder, new Item { Name = LastName(file), SourceImagePath = "\\" + file.TrimStart('\\'), ImportedData = data, Time = reader.GetLastWriteTime(file), Size = data.Length });
             }
         }
     }

@@ -7,7 +7,7 @@
 typedef int32_t HRESULT;
 typedef uint32_t DWORD;
 typedef struct { uint32_t Data1; uint16_t Data2, Data3; uint8_t Data4[8]; } GUID;
-/* A COM object is a pointer to its vtable; slot 0 is QueryInterface, 2 Release. */
+/* A COM object is a pointer to its vtable, whose slot 0 is QueryInterface. */
 typedef struct { void **vtbl; } Object;
 typedef HRESULT (*QueryInterfaceFn)(Object *self, const GUID *iid, void **ppv);
 typedef HRESULT (*CreateInstanceFn)(Object *self, Object *outer, const GUID *iid, void **ppv);

@@ -28,6 +28,15 @@ namespace DVDPROX2
 
         public void CancelWrite() => cancelRequested = writing;
 
+        /// <summary>PreparingToWrite where the blocks fit the open drive's disc; false when they don't, or after it when the write is cancelled.</summary>
+        private bool Prepare(long blocks)
+        {
+            if (!CanWrite(blocks))
+                return false;
+            Fire(sink => sink.PreparingToWrite());
+            return !Cancelled();
+        }
+
         // 10 Writing, closing, erasing, importing
 
         public bool WriteDisc() => Log(nameof(WriteDisc), Write(WriteCompilation));
@@ -38,10 +47,7 @@ namespace DVDPROX2
             {
                 byte[] image = File.ReadAllBytes(sFileName);
                 var session = new Session { Image = image, Blocks = (int)((image.Length + DataBlockBytes - 1) / DataBlockBytes) };
-                if (!CanWrite(session.Blocks))
-                    return false;
-                Fire(sink => sink.PreparingToWrite());
-                if (Cancelled() || !Record(session))
+                if (!Prepare(session.Blocks) || !Record(session))
                     return false;
                 Fire(sink => sink.WriteComplete());
                 return true;
@@ -70,28 +76,19 @@ namespace DVDPROX2
             try
             {
                 var session = new Session { Blocks = GetAudioVolumeSizeBlocks(), AudioTracks = audioTracks.Count };
-                if (root.Children.Count > 0)
+                using (var open = new Disposables())
                 {
-                    using (var open = new Disposables())
+                    Stream image = root.Children.Count > 0 ? BuildImage(open) : null;
+                    if (!Prepare(session.Blocks + (image?.Length ?? 0) / DataBlockBytes))
+                        return false;
+                    if (image != null)
                     {
-                        Stream image = BuildImage(open);
-                        if (!CanWrite(session.Blocks + image.Length / DataBlockBytes))
-                            return false;
-                        Fire(sink => sink.PreparingToWrite());
-                        if (Cancelled())
-                            return false;
                         Fire(sink => sink.CachingStatus(0));
                         using (var cache = File.Create(cacheFile))
                             Copy(image, cache, image.Length, percent => Fire(sink => sink.CachingStatus((short)percent)));
+                        session.Image = File.ReadAllBytes(cacheFile);
+                        session.Blocks += session.Image.Length / DataBlockBytes;
                     }
-                    session.Image = File.ReadAllBytes(cacheFile);
-                    session.Blocks += session.Image.Length / DataBlockBytes;
-                }
-                else
-                {
-                    if (!CanWrite(session.Blocks))
-                        return false;
-                    Fire(sink => sink.PreparingToWrite());
                 }
                 if (Cancelled())
                     return false;

@@ -15,7 +15,7 @@ namespace DVDPROX2
             public string File;
             public long PcmBytes;
             public int Milliseconds;
-            public int Blocks => (int)((PcmBytes + AudioBlockBytes - 1) / AudioBlockBytes);
+            public int Blocks => BlocksOf(PcmBytes, AudioBlockBytes);
         }
 
         private readonly List<AudioTrack> audioTracks = new List<AudioTrack>();

@@ -70,6 +70,9 @@ namespace DVDPROX2
             return folder;
         }
 
+        /// <summary>The folder that the last of these names goes in, made where missing; null with no names or a file in the way.</summary>
+        private Item FolderOfLast(List<string> names) => names.Count > 0 ? MakeFolders(names.Take(names.Count - 1)) : null;
+
         /// <summary>Adds an item to a folder, in place of one of its name; null when an imported file is kept.</summary>
         private Item Place(Item folder, Item item)
         {
@@ -79,7 +82,7 @@ namespace DVDPROX2
                 if (old.SourceImagePath != "" && !old.IsFolder)
                 {
                     bool replace = true;
-                    Fire(sink => sink.ReplaceImportedISOFile(folder.FullPath + "\\", old.Name, item.Source, ref replace));
+                    Fire(sink => sink.ReplaceImportedISOFile(old.FolderPath, old.Name, item.Source, ref replace));
                     if (!replace)
                         return null;
                 }
@@ -123,7 +126,7 @@ namespace DVDPROX2
             List<string> names = SplitPath(sDestinationPath);
             if (sDestinationPath.EndsWith("\\"))
                 names.Add(Path.GetFileName(sSourcePath.TrimEnd('/', '\\')));
-            Item folder = names.Count > 0 ? MakeFolders(names.Take(names.Count - 1)) : null;
+            Item folder = FolderOfLast(names);
             return folder != null && PlaceSource(folder, names.Last(), sSourcePath);
         }
 
@@ -139,9 +142,9 @@ namespace DVDPROX2
         {
             Item original = Find(sOriginalDestinationPath);
             List<string> names = SplitPath(sVirtualDestinationPath);
-            if (original == null || original.IsFolder || names.Count == 0)
+            if (original == null || original.IsFolder)
                 return false;
-            Item folder = MakeFolders(names.Take(names.Count - 1));
+            Item folder = FolderOfLast(names);
             return folder != null && Place(folder, new Item { Name = names.Last(), Source = original.Source, SourceImagePath = original.SourceImagePath, ImportedData = original.ImportedData, Time = original.Time, Size = original.Size }) != null;
         }
 

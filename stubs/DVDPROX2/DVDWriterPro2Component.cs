@@ -73,6 +73,9 @@ namespace DVDPROX2
             return result;
         }
 
+        /// <summary>The blocks that hold this many bytes, the last one partly filled.</summary>
+        private static int BlocksOf(long bytes, int blockBytes) => (int)((bytes + blockBytes - 1) / blockBytes);
+
         private Drive DriveAt(int index)
         {
             if (index < 0 || index >= drives.Count)

@@ -46,7 +46,7 @@ namespace DVDPROX2
             return Log(nameof(WriteISOImage), File.Exists(sFileName) && Write(() =>
             {
                 byte[] image = File.ReadAllBytes(sFileName);
-                var session = new Session { Image = image, Blocks = (int)((image.Length + DataBlockBytes - 1) / DataBlockBytes) };
+                var session = new Session { Image = image, Blocks = BlocksOf(image.Length, DataBlockBytes) };
                 if (!Prepare(session.Blocks) || !Record(session))
                     return false;
                 Fire(sink => sink.WriteComplete());

@@ -13,7 +13,7 @@ namespace DVDPROX2Lib
     /// HRESULT.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType((System.Int16)4160)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.Guid("8E92A015-9FC6-495D-BDE5-1D5201329649")]
     public interface IDVDWriterPro2
     {

@@ -9,7 +9,7 @@ namespace DVDPROX2Lib.Tests
     public class CompilationTests : WriterTest
     {
         [Fact]
-        public void Job6_BuildsDataCompilation()
+        public void BuildsDataCompilation()
         {
             MakeFile("docs/a.txt", "alpha");
             MakeFile("docs/b.txt", "beta");
@@ -45,7 +45,7 @@ namespace DVDPROX2Lib.Tests
         }
 
         [Fact]
-        public void Job7_BootOptionsGiveBootableImage()
+        public void BootOptionsGiveBootableImage()
         {
             string boot = MakeFile("boot.img", new string('b', 2048));
             MakeFile("a.txt", "alpha");
@@ -74,7 +74,7 @@ namespace DVDPROX2Lib.Tests
         }
 
         [Fact]
-        public void Job8_WritesImageFileAndUsesCache()
+        public void WritesImageFileAndUsesCache()
         {
             MakeFile("docs/Long File Name.txt", "alpha");
             string iso = Path.Combine(Folder, "out.iso");
@@ -98,7 +98,7 @@ namespace DVDPROX2Lib.Tests
         }
 
         [Fact]
-        public void Job9_ManagesAudioTracks()
+        public void ManagesAudioTracks()
         {
             string one = MakeWav("one.wav", 44100 * 4), two = MakeWav("two.wav", 2352 * 10 + 1);
             var read = new List<string>();

@@ -8,7 +8,7 @@ namespace DVDPROX2Lib.Tests
     public class DriveTests : WriterTest
     {
         [Fact]
-        public void Job1_CreatesComponentReadsVersionAndLogs()
+        public void CreatesComponentReadsVersionAndLogs()
         {
             string version = Writer.GetVersion();
             Assert.Matches(@"^\d+\.\d+\.\d+\.\d+$", version);
@@ -25,7 +25,7 @@ namespace DVDPROX2Lib.Tests
         }
 
         [Fact]
-        public void Job2_FindsAndDescribesDrives()
+        public void FindsAndDescribesDrives()
         {
             Assert.Equal(0, Writer.GetDriveCount());
             Assert.True(Writer.InitDrives(false));
@@ -40,7 +40,7 @@ namespace DVDPROX2Lib.Tests
         }
 
         [Fact]
-        public void Job3_OpensAndControlsDrive()
+        public void OpensAndControlsDrive()
         {
             Writer.InitDrives(false);
             Assert.Equal(3, (int)Writer.GetDiscStatus());
@@ -58,7 +58,7 @@ namespace DVDPROX2Lib.Tests
         }
 
         [Fact]
-        public void Job4_ReadsBlankDisc()
+        public void ReadsBlankDisc()
         {
             OpenWriter();
             Assert.Equal(0x14, (int)Writer.GetMediaType());
@@ -75,7 +75,7 @@ namespace DVDPROX2Lib.Tests
         }
 
         [Fact]
-        public void Job5_ConvertsBlockCounts()
+        public void ConvertsBlockCounts()
         {
             Assert.Equal(307200.0, Writer.ConvertBlocksToBytes(150, 0));
             Assert.Equal(2298496.0 * 2048, Writer.ConvertBlocksToBytes(2298496, 0));

@@ -42,7 +42,7 @@ namespace DVDPROX2Lib.Tests
         }
 
         [Fact]
-        public void Job10_WritesClosesImportsAndErases()
+        public void WritesClosesImportsAndErases()
         {
             OpenWriter();
             RecordWriteEvents();
@@ -77,7 +77,7 @@ namespace DVDPROX2Lib.Tests
         }
 
         [Fact]
-        public void Job11_ReceivesEventsInEveryHandlerUntilRemoved()
+        public void ReceivesEventsInEveryHandlerUntilRemoved()
         {
             int first = 0, second = 0;
             _IDVDWriterPro2Events_ISOImageResetEventHandler firstHandler = () => first++;

@@ -1,4 +1,4 @@
-// Stand-in for the native component, part 3: audio tracks from PCM WAV files.
+// Stand-in for the native component: audio tracks from PCM WAV files.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -54,7 +54,7 @@ namespace DVDPROX2
             }
         }
 
-        // 9 Audio tracks
+        // Audio tracks
 
         public bool InsertAudioTrack(string sFileName, int lTrack)
         {

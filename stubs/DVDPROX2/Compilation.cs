@@ -1,4 +1,4 @@
-// Stand-in for the native component, part 2: the data compilation, boot options and image files.
+// Stand-in for the native component: the data compilation, boot options and image files.
 // Paths inside the image use backslashes from the root "\"; a folder's path may end in "\".
 using System;
 using System.Collections.Generic;
@@ -117,7 +117,7 @@ namespace DVDPROX2
             return all;
         }
 
-        // 6 The data compilation
+        // The data compilation
 
         public bool InsertISOItem(string sDestinationPath, string sSourcePath)
         {
@@ -249,7 +249,7 @@ namespace DVDPROX2
             }
         }
 
-        // 7 Boot options
+        // Boot options
 
         public bool SetBootOptions(bool bEnableBootImage, string sBootImageFilePath, eBootablePlatform bpPlatform, eBootEmulation beEmulationType, short nSectors, short nLoadSegmentWord)
         {
@@ -274,7 +274,7 @@ namespace DVDPROX2
             nLoadSegmentWord = bootLoadSegment;
         }
 
-        // 8 Image files and the cache
+        // Image files and the cache
 
         public void SetISOFileCreationMode(bool bUseFAT32Chunking) => splitImageFiles = bUseFAT32Chunking;
 

@@ -83,7 +83,7 @@ namespace DVDPROX2
             return drives[index];
         }
 
-        // 1 Identity and logging
+        // Identity and logging
 
         public string GetVersion() => GetType().Assembly.GetName().Version.ToString();
 
@@ -108,7 +108,7 @@ namespace DVDPROX2
             return true;
         }
 
-        // 2 Drives
+        // Drives
 
         public bool InitDrives(bool bUseNTASPI)
         {
@@ -133,7 +133,7 @@ namespace DVDPROX2
 
         private static bool HasCapability(Drive d, eCapabilities capability) => (uint)capability < 32 && (d.CapabilityMask >> (int)capability & 1) != 0;
 
-        // 3 Opening and controlling a drive
+        // Opening and controlling a drive
 
         public bool OpenDrive(int lDriveIndex)
         {
@@ -179,7 +179,7 @@ namespace DVDPROX2
             return true;
         }
 
-        // 4 The disc in the open drive
+        // The disc in the open drive
 
         public eMediaType GetMediaType() => (eMediaType)(disc != null ? RewritableDvdProfile : 0);
 
@@ -239,7 +239,7 @@ namespace DVDPROX2
             return $"Media 0x{RewritableDvdProfile:X2} (DVD-RW), capacity {disc.TotalBlocks} blocks, used {disc.UsedBlocks} blocks, {disc.Sessions.Count} session(s)";
         }
 
-        // 5 Block conversion
+        // Block conversion
 
         public double ConvertBlocksToBytes(int lBlocks, eWriteType WriteType)
         {
@@ -260,7 +260,7 @@ namespace DVDPROX2
             return $"{seconds / 60:00}:{seconds % 60:00}:{lBlocks % BlocksPerSecond:00}";
         }
 
-        // 11 Events: the one connection point, for _IDVDWriterPro2Events
+        // Events: the one connection point, for _IDVDWriterPro2Events
 
         public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
         {

@@ -1,4 +1,4 @@
-// Stand-in for the native component, part 4: writing sessions to the disc in the open drive,
+// Stand-in for the native component: writing sessions to the disc in the open drive,
 // verifying, closing, erasing and importing. The burning engine is a device: its tracks land in
 // the in-memory disc.
 using System;
@@ -37,7 +37,7 @@ namespace DVDPROX2
             return !Cancelled();
         }
 
-        // 10 Writing, closing, erasing, importing
+        // Writing, closing, erasing, importing
 
         public bool WriteDisc() => Log(nameof(WriteDisc), Write(WriteCompilation));
 

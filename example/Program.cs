@@ -11,7 +11,7 @@ static class Program
         _IDVDWriterPro2Events_Event events = DVDPROX2.StandIn.Events(writer);
         events.PreparingToWrite += () => Console.WriteLine("  preparing to write");
         events.CreatingDirectories += () => Console.WriteLine("  creating directories");
-        events.TrackWriteStatus += (track, all, number) => Console.WriteLine($"  track {number}: {track}% ({all}% of all)");
+        events.TrackWriteStatus += (percent, all, number) => Console.WriteLine($"  track {number}: {percent}% ({all}% of all)");
         events.ClosingTrack += number => Console.WriteLine($"  closing track {number}");
         events.ClosingSession += () => Console.WriteLine("  closing session");
         events.FileVerifyComplete += (ms, failed) => Console.WriteLine($"  verified, {failed} file(s) failed");

@@ -20,7 +20,7 @@ namespace DVDPROX2Lib.Tests
             Events.PreparingToWrite += () => See("PreparingToWrite");
             Events.CachingStatus += percent => See("CachingStatus");
             Events.CreatingDirectories += () => See("CreatingDirectories");
-            Events.TrackWriteStatus += (track, all, number) => See("TrackWriteStatus " + number);
+            Events.TrackWriteStatus += (percent, all, number) => See("TrackWriteStatus " + number);
             Events.ClosingTrack += number => See("ClosingTrack " + number);
             Events.ClosingSession += () => See("ClosingSession");
             Events.ClosingDisc += () => See("ClosingDisc");
@@ -96,7 +96,7 @@ namespace DVDPROX2Lib.Tests
             OpenWriter();
             RecordWriteEvents();
             InsertDocs();
-            Events.TrackWriteStatus += (track, all, number) => Writer.CancelWrite();
+            Events.TrackWriteStatus += (percent, all, number) => Writer.CancelWrite();
             Assert.False(Writer.WriteDisc());
             Assert.Equal("WriteCancelled", seen.Last());
             Assert.DoesNotContain("WriteComplete", seen);

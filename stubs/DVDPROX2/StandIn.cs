@@ -36,8 +36,8 @@ namespace DVDPROX2
             lock (providers)
                 return providers.GetValue(comObject, target =>
                 {
-                    var events = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(_IDVDWriterPro2Events_Event), typeof(ComEventInterfaceAttribute));
-                    return (_IDVDWriterPro2Events_Event)Activator.CreateInstance(events.EventProvider, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { target }, null);
+                    var eventInterface = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(_IDVDWriterPro2Events_Event), typeof(ComEventInterfaceAttribute));
+                    return (_IDVDWriterPro2Events_Event)Activator.CreateInstance(eventInterface.EventProvider, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { target }, null);
                 });
         }
     }
